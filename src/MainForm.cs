@@ -25,9 +25,12 @@ namespace MySvgEditor
             // The editor's fourth ancestor must be this tab: IsModified reads the "*" from its text.
             var control = new MyUserControl();
             var tabPage = new TabPage(title ?? control.defaultNewFileName);
+            tabControl1.TabPages.Add(tabPage);
+            // Under Mono the preview follows its panel only if the control has the tab's size
+            // before it joins the tab.
+            control.Size = tabPage.ClientSize;
             control.Dock = DockStyle.Fill;
             tabPage.Controls.Add(control);
-            tabControl1.TabPages.Add(tabPage);
             control.CreateEnterEvent();
             tabControl1.SelectedTab = tabPage;
             return control;

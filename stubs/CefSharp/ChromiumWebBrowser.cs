@@ -25,6 +25,7 @@ namespace CefSharp.WinForms
             Address = address;
             Multiline = true;
             ReadOnly = true;
+            TabStop = false;
             WordWrap = false;
             ScrollBars = ScrollBars.Both;
         }

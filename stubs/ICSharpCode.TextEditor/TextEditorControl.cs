@@ -135,6 +135,14 @@ namespace ICSharpCode.TextEditor
             return null;
         }
 
+        protected override void OnGotFocus(EventArgs e)
+        {
+            // Mono's TextBox selects all its text on the first focus; an editor keeps the caret.
+            int start = SelectionStart, length = SelectionLength;
+            base.OnGotFocus(e);
+            Select(start, length);
+        }
+
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
