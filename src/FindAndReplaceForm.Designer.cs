@@ -37,7 +37,7 @@ namespace TextEditor
             // 
             this.textBoxLookFor.Location = new System.Drawing.Point(90, 8);
             this.textBoxLookFor.Name = "textBoxLookFor";
-            this.textBoxLookFor.Size = new System.Drawing.Size(330, 20);
+            this.textBoxLookFor.Size = new System.Drawing.Size(364, 20);
             this.textBoxLookFor.TabIndex = 0;
             // 
             // labelReplaceWith
@@ -51,50 +51,50 @@ namespace TextEditor
             // 
             this.textBoxReplaceWith.Location = new System.Drawing.Point(90, 34);
             this.textBoxReplaceWith.Name = "textBoxReplaceWith";
-            this.textBoxReplaceWith.Size = new System.Drawing.Size(330, 20);
+            this.textBoxReplaceWith.Size = new System.Drawing.Size(364, 20);
             this.textBoxReplaceWith.TabIndex = 1;
             // 
             // buttonFindNext
             // 
             this.buttonFindNext.Location = new System.Drawing.Point(8, 64);
             this.buttonFindNext.Name = "buttonFindNext";
-            this.buttonFindNext.Size = new System.Drawing.Size(80, 24);
+            this.buttonFindNext.Size = new System.Drawing.Size(86, 24);
             this.buttonFindNext.TabIndex = 2;
             this.buttonFindNext.Text = "Find Next";
             this.buttonFindNext.Click += new System.EventHandler(this.buttonFindNext_Click);
             // 
             // buttonFindPrevious
             // 
-            this.buttonFindPrevious.Location = new System.Drawing.Point(92, 64);
+            this.buttonFindPrevious.Location = new System.Drawing.Point(98, 64);
             this.buttonFindPrevious.Name = "buttonFindPrevious";
-            this.buttonFindPrevious.Size = new System.Drawing.Size(80, 24);
+            this.buttonFindPrevious.Size = new System.Drawing.Size(86, 24);
             this.buttonFindPrevious.TabIndex = 3;
             this.buttonFindPrevious.Text = "Find Previous";
             this.buttonFindPrevious.Click += new System.EventHandler(this.buttonFindPrevious_Click);
             // 
             // buttonReplace
             // 
-            this.buttonReplace.Location = new System.Drawing.Point(176, 64);
+            this.buttonReplace.Location = new System.Drawing.Point(188, 64);
             this.buttonReplace.Name = "buttonReplace";
-            this.buttonReplace.Size = new System.Drawing.Size(80, 24);
+            this.buttonReplace.Size = new System.Drawing.Size(86, 24);
             this.buttonReplace.TabIndex = 4;
             this.buttonReplace.Text = "Replace";
             this.buttonReplace.Click += new System.EventHandler(this.buttonReplace_Click);
             // 
             // buttonReplaceAll
             // 
-            this.buttonReplaceAll.Location = new System.Drawing.Point(260, 64);
+            this.buttonReplaceAll.Location = new System.Drawing.Point(278, 64);
             this.buttonReplaceAll.Name = "buttonReplaceAll";
-            this.buttonReplaceAll.Size = new System.Drawing.Size(80, 24);
+            this.buttonReplaceAll.Size = new System.Drawing.Size(86, 24);
             this.buttonReplaceAll.TabIndex = 5;
             this.buttonReplaceAll.Text = "Replace All";
             this.buttonReplaceAll.Click += new System.EventHandler(this.buttonReplaceAll_Click);
             // 
             // buttonClose
             // 
-            this.buttonClose.Location = new System.Drawing.Point(344, 64);
+            this.buttonClose.Location = new System.Drawing.Point(368, 64);
             this.buttonClose.Name = "buttonClose";
-            this.buttonClose.Size = new System.Drawing.Size(76, 24);
+            this.buttonClose.Size = new System.Drawing.Size(86, 24);
             this.buttonClose.TabIndex = 6;
             this.buttonClose.Text = "Close";
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
@@ -103,7 +103,7 @@ namespace TextEditor
             // 
             this.AcceptButton = this.buttonFindNext;
             this.CancelButton = this.buttonClose;
-            this.ClientSize = new System.Drawing.Size(428, 96);
+            this.ClientSize = new System.Drawing.Size(462, 96);
             this.Controls.Add(this.labelLookFor);
             this.Controls.Add(this.textBoxLookFor);
             this.Controls.Add(this.labelReplaceWith);

@@ -48,10 +48,9 @@ namespace MySvgEditor.Tests
             return message;
         }
 
-        public static void Caret(TextEditorControl editor, int line, int column = 0)
+        public static void Select(TextEditorControl editor, int line, int column, int length = 0)
         {
-            var location = new TextLocation(column, line);
-            editor.ActiveTextAreaControl.TextArea.SelectionManager.SetSelection(location, location);
+            editor.ActiveTextAreaControl.TextArea.SelectionManager.SetSelection(new TextLocation(column, line), new TextLocation(column + length, line));
         }
     }
 }
