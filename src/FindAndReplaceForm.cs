@@ -21,6 +21,7 @@ namespace TextEditor
         public void ShowFor(TextEditorControl editor, bool replaceMode)
         {
             _editor = editor;
+            Owner = editor.FindForm();
             Text = replaceMode ? "Replace" : "Find";
             labelReplaceWith.Visible = textBoxReplaceWith.Visible = replaceMode;
             buttonReplace.Visible = buttonReplaceAll.Visible = replaceMode;

@@ -20,7 +20,7 @@ namespace MySvgEditor
             get { return (MyUserControl)tabControl1.SelectedTab.Controls[0]; }
         }
 
-        public MyUserControl AddTab(string title)
+        private MyUserControl AddTab(string title)
         {
             // The editor's fourth ancestor must be this tab: IsModified reads the "*" from its text.
             var control = new MyUserControl();
@@ -36,7 +36,7 @@ namespace MySvgEditor
             return control;
         }
 
-        public void NewDocument()
+        private void NewDocument()
         {
             AddTab(null).Highlight();
         }

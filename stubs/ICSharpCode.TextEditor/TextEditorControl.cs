@@ -158,7 +158,7 @@ namespace ICSharpCode.TextEditor
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            // The owner's menu shortcuts work while the text has the focus, as Mono's TextBox keeps them.
+            // Mono's TextBox keeps its owner's menu keys: a key that is an item's shortcut clicks that item.
             var menu = OwnerMenu();
             var item = menu == null ? null : menu.Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Enabled && i.ShortcutKeys == e.KeyData);
             if (item != null)
