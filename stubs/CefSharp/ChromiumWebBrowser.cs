@@ -30,17 +30,18 @@ namespace CefSharp.WinForms
             ScrollBars = ScrollBars.Both;
         }
 
+        private bool initialized;
+
         public string Address { get; private set; }
         public BrowserSettings BrowserSettings { get; set; }
-        public bool IsBrowserInitialized { get; private set; }
         public event EventHandler IsBrowserInitializedChanged;
 
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
-            if (IsBrowserInitialized)
+            if (initialized)
                 return;
-            IsBrowserInitialized = true;
+            initialized = true;
             IsBrowserInitializedChanged?.Invoke(this, EventArgs.Empty);
         }
 
