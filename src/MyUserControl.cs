@@ -181,9 +181,9 @@ namespace MySvgEditor
                 editor.Text = text;
                 SetModifiedFlag(flag);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
@@ -282,7 +282,15 @@ namespace MySvgEditor
             // inside. For example, with base "C:\app\files\root", the path
             // "C:\app\files\rootX\a.png" fails because the root compared is "C:\app\files\root\".
             var root = Path.GetFullPath(baseFolder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
-            return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
+            try
+            {
+                return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
+            }
+            catch (Exception ex) when (ex is ArgumentException || ex is NotSupportedException)
+            {
+                // A web address or a query string is no path, and Windows refuses it; it is skipped.
+                return false;
+            }
         }
 
         private string GetAttributeValue(string content, string AttributeName)
@@ -452,9 +460,25 @@ namespace MySvgEditor
             var tagID = firstLine.Substring(p2 + ("id='".Length), p3 - (p2 + ("id='".Length)));
             var doc = new XmlDocument();
             // The default namespace declaration is renamed so that the unprefixed XPath name below
-            // matches the elements. The whole text must be well-formed XML or LoadXml throws.
-            doc.LoadXml(editor.Text.Replace(" xmlns=\"", " whocares=\""));
-            var root = doc.SelectSingleNode(@"//" + tagName + "[@id=\"" + tagID + "\"]");
+            // matches the elements. The whole text must be well-formed XML, else the parser's
+            // message is shown.
+            XmlNode root;
+            try
+            {
+                doc.LoadXml(editor.Text.Replace(" xmlns=\"", " whocares=\""));
+                root = doc.SelectSingleNode(@"//" + tagName + "[@id=\"" + tagID + "\"]");
+            }
+            catch (XmlException ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+                return;
+            }
+            catch (System.Xml.XPath.XPathException)
+            {
+                // A line that starts "</g>" or "<!--" gives no tag name.
+                System.Windows.Forms.MessageBox.Show("No Tag found at caret position !!");
+                return;
+            }
             if (root == null)
             {
                 System.Windows.Forms.MessageBox.Show("No data found !!");

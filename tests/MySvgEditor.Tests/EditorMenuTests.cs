@@ -128,6 +128,11 @@ namespace MySvgEditor.Tests
                 Assert.Equal("No Tag ID found at caret position !!", Ui.Message(form, () => Ui.Click(menu, "Select Outer Xml")));
                 Ui.Select(control.editor, 9, 0);
                 Assert.Equal("No data found !!", Ui.Message(form, () => Ui.Click(menu, "Select Inner Xml")));
+                Ui.Select(control.editor, 8, 0);
+                Assert.Equal("No Tag found at caret position !!", Ui.Message(form, () => Ui.Click(menu, "Select Outer Xml")));
+                control.editor.Text = "<html><body>\n<p id=\"p1\">a<br>b</p>\n</body></html>";
+                Ui.Select(control.editor, 1, 0);
+                Assert.Contains("'br'", Ui.Message(form, () => Ui.Click(menu, "Select Outer Xml")));
                 Assert.Equal("kept", Clipboard.GetText());
             }
         }
