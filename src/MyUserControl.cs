@@ -159,7 +159,15 @@ namespace MySvgEditor
         public string SaveContent(string FileName = "")
         {
             editor.FileName = FileName;
-            File.WriteAllText(FileName, editor.Text);
+            try
+            {
+                File.WriteAllText(FileName, editor.Text);
+            }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+                return ex.Message;
+            }
             SetModifiedFlag(false);
             return "";
         }

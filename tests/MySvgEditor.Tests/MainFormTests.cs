@@ -90,6 +90,11 @@ namespace MySvgEditor.Tests
                 Ui.Click(form.MainMenuStrip, "Save");
                 Assert.Equal("<!-- saved --><html></html>", File.ReadAllText(page));
                 Assert.Equal("save.htm", Tab(form.Current).Text);
+
+                Directory.Delete(Path.GetDirectoryName(page), true);
+                form.Current.editor.Document.Replace(0, 0, "x");
+                Assert.NotNull(Ui.Message(form, () => Ui.Click(form.MainMenuStrip, "Save")));
+                Assert.Equal("save.htm*", Tab(form.Current).Text);
             }
         }
 
