@@ -125,13 +125,13 @@ namespace MySvgEditor
 
         public void Highlight()
         {
-            var gettype = defaultNewFileName;
+            var highlightFileName = defaultNewFileName;
 
             // Text containing "<html" is highlighted as HTML; otherwise the highlighting follows
             // the default file name's extension.
             if (editor.Text.ToLower().IndexOf("<html") >= 0)
-                gettype = "new.htm";
-            editor.Document.HighlightingStrategy = HighlightingStrategyFactory.CreateHighlightingStrategyForFile(gettype);
+                highlightFileName = "new.htm";
+            editor.Document.HighlightingStrategy = HighlightingStrategyFactory.CreateHighlightingStrategyForFile(highlightFileName);
         }
 
         public void ShowContent(string FileName = "")
